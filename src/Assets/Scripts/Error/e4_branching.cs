@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class branchingErrors : MonoBehaviour
+{
+    public static int achievement_23;
+}

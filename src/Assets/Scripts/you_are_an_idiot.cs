@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class youAreAnIdiot : MonoBehaviour
+{
+    public static bool YAAIisActive;
+}
