@@ -285,7 +285,7 @@ public class script_inputfield : MonoBehaviour
             error_Dialogue.text = "";
             error_button1.text = "zorvik";
             error_button2.text = "kivroz";
-            error_spawn.error_sound = "zorvik";
+            error_spawn.error_sound = "aaldd";
 
             int random_text = UnityEngine.Random.Range(1, 4);
 

@@ -20,7 +20,7 @@ public class error_spawn : MonoBehaviour
     public GameObject canvas;
 
     
-    public bool spawner_active;
+    public bool spawner_active = true;
 
     [Header("Checking Integers")]
     public static int total_errors;
