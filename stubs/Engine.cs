@@ -51,8 +51,8 @@ namespace UnityEngine
             }
             copy.SetActive(source.activeSelf);
             copy.transform.localScale = source.transform.localScale;
+            copy.transform.parent = parent;
             copy.transform.localPosition = parent == null ? source.transform.position : source.transform.localPosition;
-            copy.transform.SetParentKeepLocal(parent);
             return (T)map[original];
         }
 
@@ -182,11 +182,6 @@ namespace UnityEngine
                 parentTransform = value;
                 position = kept;
             }
-        }
-
-        internal void SetParentKeepLocal(Transform value)
-        {
-            parentTransform = value;
         }
     }
 
