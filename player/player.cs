@@ -15,7 +15,6 @@ public class Player
     static readonly Assembly game = typeof(script_activate).Assembly;
     static readonly Type[] parts = { typeof(Text), typeof(Image), typeof(InputField), typeof(Button), typeof(AudioSource), typeof(Animator) };
     readonly List<MonoBehaviour> unwired = new List<MonoBehaviour>();
-    bool added;
 
     public Player()
     {
@@ -139,14 +138,13 @@ public class Player
                 unwired.Add(script);
             }
         }
-        added = true;
     }
 
     // As a scene does: each empty public field of the added scripts gets what its name and type ask for,
     // then the first frame runs.
     void Wire()
     {
-        if (!added)
+        if (unwired.Count == 0)
         {
             return;
         }
@@ -161,7 +159,6 @@ public class Player
             }
         }
         unwired.Clear();
-        added = false;
         Engine.Frame(0);
     }
 
