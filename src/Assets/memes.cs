@@ -57,7 +57,7 @@ public class script_memes : MonoBehaviour, IDragHandler, IEndDragHandler
         smeme = GetComponent<Image>();
         smeme2 = GetComponent<Image>();
 
-        smeme2 = Instantiate(smeme) as Image;
+        smeme2 = Instantiate(smeme);
         smeme2.transform.parent = canvas.transform;
         smeme2.transform.localScale = new Vector3(4, 4, 0);
         smeme2.transform.localPosition = new Vector3(0, 0, 0);
